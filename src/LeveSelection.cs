@@ -68,9 +68,7 @@ public class LeveSelection : MonoBehaviour
 		/// </summary>
 		public void MoveBack(){
 				Debug.Log ("MoveBack...");
-				// The guard allows a fifth increment, and no tween goes with it, so one more press
-				// needs one more back press to undo.
-				if (moveCount<5) {
+				if (moveCount<4) {
 						moveCount++;
 						if(moveCount==1){
 								// Every paging tween drives LevelGroups[5] only, to fixed x
