@@ -11,8 +11,8 @@ public class TaskTextManager : MonoBehaviour {
 		// Font scales with screen width: 1280 wide gives 42.
 		transform.GetComponent<GUIText>().fontSize =Screen.width/30;
 		transform.GetComponent<GUIText>().text = "" ;
-		// Always shows level 10 here; levelnoForTask is not read.
-		ShowTask(10);
+		// GameManager sets levelnoForTask from the current level.
+		ShowTask(levelnoForTask);
 	}
 	
 	// Update is called once per frame
