@@ -7,8 +7,6 @@ using Xunit;
 // Jobs 4 to 10: the menu, carousel, store and purchase screens.
 public class MenuTests : SceneTest
 {
-	const string Product = "com.svg.hungryshark2.";
-
 	[Fact]
 	public void LevelSelectionIntroGrowsTitleThenHomeButton ()
 	{
@@ -207,6 +205,18 @@ public class MenuTests : SceneTest
 		Assert.Equal (5, PlayerPrefs.GetInt (SharkGameEnum._islandUnlocked));
 	}
 
+	// The ids that an AndroidInApps asks the store about when it starts, by their last part; then a fresh run.
+	static Dictionary<string, string> ProductIds ()
+	{
+		Dictionary<string, string> ids = new Dictionary<string, string> ();
+		GoogleIABManager.queryInventorySucceededEvent += (purchases, skus) =>
+			skus.ForEach (sku => ids [sku.productId.Substring (sku.productId.LastIndexOf ('.') + 1)] = sku.productId);
+		Add<AndroidInApps> ("InApps");
+		EngineHost.Frame (0.02f);
+		EngineHost.Reset ();
+		return ids;
+	}
+
 	static void AssertUnlocked (int noads, int levels, int sharks)
 	{
 		Assert.Equal (noads, PlayerPrefs.GetInt ("noadsBuy"));
@@ -223,24 +233,26 @@ public class MenuTests : SceneTest
 	[InlineData ("unlocklevelsandsharks", 0, 50, 1)]
 	public void ProductsUnlockWhenOwnedOrBought (string product, int noads, int levels, int sharks)
 	{
+		Dictionary<string, string> ids = ProductIds ();
 		if (product != null) {
-			GoogleIAB.markOwned (Product + product);
+			GoogleIAB.markOwned (ids [product]);
 		}
 		Add<AndroidInApps> ("InApps");
 		EngineHost.Frame (0.02f);
 		AssertUnlocked (noads, levels, sharks);
 		PlayerPrefs.DeleteAll ();
-		GoogleIAB.purchaseProduct (Product + (product ?? "noads"));
+		GoogleIAB.purchaseProduct (ids [product ?? "noads"]);
 		AssertUnlocked (noads, levels, sharks);
 	}
 
 	[Fact]
 	public void FailedPurchaseAsksForTheInventoryAgain ()
 	{
+		Dictionary<string, string> ids = ProductIds ();
 		Add<AndroidInApps> ("InApps");
 		EngineHost.Frame (0.02f);
-		GoogleIAB.markOwned (Product + "unlocklevels");
-		GoogleIAB.purchaseProduct (Product + "noads");
+		GoogleIAB.markOwned (ids ["unlocklevels"]);
+		GoogleIAB.purchaseProduct (ids ["noads"]);
 		AssertUnlocked (0, 50, 0);
 	}
 
