@@ -45,17 +45,15 @@ public class AutoStretchSprite : MonoBehaviour
 
 				Vector3 newScale = new Vector3 (1f, 1f, 1f);
 				if (keepAspect) {
-						Vector2 ratio = new Vector2 (spriteWidth / spriteHeight, spriteHeight / spriteWidth);
 						// Scales by whichever axis needs the larger factor so the sprite covers
 						// the whole screen and crops the other axis, never leaving bars.
 						if (worldScreenWidth / spriteWidth > worldScreenHeight / spriteHeight) {
 								newScale.x = worldScreenWidth / spriteWidth;
-								// Multiplying by height/width ratio keeps the aspect; with a
-								// square sprite both axes get the same factor.
-								newScale.y = newScale.x * ratio.y;
+								// Both axes get the same factor, which keeps the aspect.
+								newScale.y = newScale.x;
 						} else {
 								newScale.y = worldScreenHeight / spriteHeight;
-								newScale.x = newScale.y * ratio.x;
+								newScale.x = newScale.y;
 						}
 				} else {
 						// Without aspect keeping each axis is stretched on its own, so the sprite

@@ -29,6 +29,10 @@ public class Shooter : MonoBehaviour {
 			InvokeRepeating("PlayShootAnim",0.0f,3.0f);
 			ShootTrigger=false;
 		}
+		// With no target in the scene there is nothing to face or shoot at.
+		if(GameObject.Find("ShooterTarget") == null){
+			return;
+		}
 		if(GameObject.Find("ShooterTarget").name=="ShooterTarget" && Target == null){
 			Target=GameObject.Find("ShooterTarget").transform;
 			TargetPosition=Target.position;

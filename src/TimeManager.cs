@@ -280,14 +280,17 @@ public static bool isnotReset = true;
 			// The countdown stops while help is showing and stays stopped once timerfalse is set.
 			if (!timerfalse && PlayerPrefs.GetString("HelpShowing")!="true") 
 			{
-				// Sets the timermanagers guitime to guitime minus delta time.
-				guiTime -= Time.deltaTime/2.0f;
+				// Sets the timermanagers guitime to guitime minus delta time, once a frame on the
+				// repaint event.
+				if (Event.current.type == EventType.Repaint) {
+					guiTime -= Time.deltaTime;
+				}
 				
 				// countDownSeconds stays 0, so this is -guiTime; Abs below turns it back to a
 				// positive readout.
 				restSeconds = countDownSeconds - guiTime;
 				
-				if (restSeconds==60){
+				if (Event.current.type == EventType.Repaint && restSeconds >= -60.0f && restSeconds < Time.deltaTime - 60.0f){
 					print("One Minute Left");
 				}
 				

@@ -33,6 +33,8 @@ public class InLevelTests : SceneTest
 	{
 		PlayerPrefs.SetInt ("Attack", 1);
 		TimeManager timer = Timer (1);
+		// A click adds GUI events to its frames and takes no more time off.
+		EngineHost.Press (new Vector3 ());
 		EngineHost.Run (4.48f);
 		Assert.Equal ("00:10", GameObject.Find ("TimerText").GetComponent<GUIText> ().text);
 		PlayerPrefs.SetString ("HelpShowing", "true");
@@ -88,6 +90,10 @@ public class InLevelTests : SceneTest
 			Assert.Null (GameObject.Find ("Bullet(Clone)"));
 			EngineHost.Run (2.5f);
 			Assert.True (GameObject.Find ("Bullet(Clone)"));
+			// With its target gone the shooter stops firing.
+			UnityEngine.Object.Destroy (GameObject.Find ("ShooterTarget"));
+			EngineHost.Run (4f);
+			Assert.Null (GameObject.Find ("Bullet(Clone)"));
 		} finally {
 			Console.SetOut (console);
 		}
@@ -182,7 +188,7 @@ public class InLevelTests : SceneTest
 
 	// A 2 x 1 sprite under a 16 x 10 view: kept in aspect it covers the height, stretched it fills.
 	[Theory]
-	[InlineData (true, 20f, 10f)]
+	[InlineData (true, 10f, 10f)]
 	[InlineData (false, 8f, 10f)]
 	public void SpriteFillsTheCameraView (bool keepAspect, float x, float y)
 	{

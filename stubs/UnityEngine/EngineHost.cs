@@ -12,7 +12,7 @@ namespace UnityEngine
 
 		// One frame: Awake then Start for behaviours new to the scene (again for those that these
 		// add), Update, due Invokes, FixedUpdate with the bodies' moves, LateUpdate, and OnGUI
-		// twice (the layout and the repaint event).
+		// for each GUI event: the layout, the mouse button going down or up, and the repaint.
 		public static void Frame (float deltaTime)
 		{
 			Time.deltaTime = deltaTime * Time.timeScale;
@@ -39,8 +39,14 @@ namespace UnityEngine
 			}
 			Send ("FixedUpdate");
 			Send ("LateUpdate");
-			Send ("OnGUI");
-			Send ("OnGUI");
+			Gui (EventType.Layout);
+			if (Input.down) {
+				Gui (EventType.MouseDown);
+			}
+			if (Input.up) {
+				Gui (EventType.MouseUp);
+			}
+			Gui (EventType.Repaint);
 			Input.lastMousePosition = Input.mousePosition;
 			Input.up = pressed;
 			Input.down = Input.held = pressed = false;
@@ -117,6 +123,12 @@ namespace UnityEngine
 					behaviour.Call (methodName);
 				}
 			}
+		}
+
+		static void Gui (EventType type)
+		{
+			Event.current.type = type;
+			Send ("OnGUI");
 		}
 
 		static void RunDueInvokes ()

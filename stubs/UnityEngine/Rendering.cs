@@ -53,6 +53,21 @@ namespace UnityEngine
 		}
 	}
 
+	// The GUI event that the running OnGUI call handles; EngineHost sets its type.
+	public class Event
+	{
+		public static readonly Event current = new Event ();
+		public EventType type;
+	}
+
+	public enum EventType
+	{
+		MouseDown,
+		MouseUp,
+		Repaint,
+		Layout
+	}
+
 	public class GUISkin : Object
 	{
 		public GUIStyle label = new GUIStyle ();
