@@ -101,7 +101,7 @@ public class LeveSelection : MonoBehaviour
 						iTween.MoveTo (LevelGroups [5], iTween.Hash ("x", -2f, "delay", 0, "time", 1, "easetype", iTween.EaseType.easeInOutSine));
 				}
 				if(moveCount==2){
-						iTween.MoveTo (LevelGroups [5], iTween.Hash ("x", -20, "delay", 0, "time", 1, "easetype", iTween.EaseType.easeInOutSine));
+						iTween.MoveTo (LevelGroups [5], iTween.Hash ("x", -15, "delay", 0, "time", 1, "easetype", iTween.EaseType.easeInOutSine));
 				}
 				if(moveCount==3){
 						iTween.MoveTo (LevelGroups [5], iTween.Hash ("x", -40.7, "delay", 0, "time", 1, "easetype", iTween.EaseType.easeInOutSine));

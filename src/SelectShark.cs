@@ -145,7 +145,10 @@ public class SelectShark : MonoBehaviour {
 				
 			}
 			print ("clicked by user %d"+clickCount);
-			if (clickCount == 0) {
+			if (clickCount == 0 || PlayerPrefs.GetInt (SharkGameEnum._sharkBought [0]) == 1 ||
+				PlayerPrefs.GetInt (SharkGameEnum._sharkBought [1]) == 1 ||
+				PlayerPrefs.GetInt (SharkGameEnum._sharkBought [2]) == 1 ||
+				PlayerPrefs.GetInt (SharkGameEnum._sharkBought [3]) == 1) {
 				print ("shark seleceted %d"+clickCount);
 				shark2cost.SetActive(false);
 				shark3cost.SetActive(false);
@@ -157,8 +160,8 @@ public class SelectShark : MonoBehaviour {
 				shark5buy.SetActive(false);
 			}
 			
-			// For the shark now centred, cost and buy buttons show only while it is still locked;
-			// all others are hidden.
+			// Owning any one of sharks 2 to 5 hides every cost and buy button above; for the shark
+			// now centred, they show again only while it is still locked.
 			if (clickCount == 1 && PlayerPrefs.GetInt (SharkGameEnum._sharkBought [0]) == 0) {
 				print ("shark seleceted %d"+clickCount);
 				shark2cost.SetActive (true);
@@ -221,12 +224,12 @@ public class SelectShark : MonoBehaviour {
 		if (clickCount > 0) {
 			if(Bikes.transform.position.x != 0 ){
 			clickCount--;
-			// Returning to index 0 snaps to x = 0; other steps shift by increase (-15) from the
-			// current, possibly mid-tween, position.
+			// Returning to index 0 snaps to x = 0; other steps go to the index's x, clickCount * 15,
+			// as rightMove does, even from mid-tween.
 			if(clickCount<1){
 				iTween.MoveTo(Bikes,iTween.Hash("x",clickCount*increase,"time",0.5));
 			}else{
-				iTween.MoveTo(Bikes,iTween.Hash("x",Bikes.transform.position.x + increase,"time",0.5f));
+				iTween.MoveTo(Bikes,iTween.Hash("x",clickCount*-increase,"time",0.5f));
 			}
 					// Owning any one of sharks 2 to 5 hides every cost and buy button here; the
 					// checks below can show one again for a still-locked shark.

@@ -76,7 +76,7 @@ public class LevelSelectionTests : SceneTest
 		Assert.Equal (-15f, ClickAndWait ("FwdButton"));
 		Assert.True (GameObject.Find ("BwdButton"));
 		Assert.Equal (-40.7f, ClickAndWait ("FwdButton"));
-		Assert.Equal (-20f, ClickAndWait ("BwdButton"));
+		Assert.Equal (-15f, ClickAndWait ("BwdButton"));
 	}
 
 	[Fact]
