@@ -37,22 +37,22 @@ public class SoundOnOff : MonoBehaviour {
 	void CheckSound(){
 		if(PlayerPrefs.GetString("Sound") == "On"){
 			AudioListener.volume=1.0f;
-			transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture=onTexture;
+			transform.GetComponent<GUITexture>().texture=onTexture;
 		}else{
 			AudioListener.volume=0.0f;
-			transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture=OffTexture;
+			transform.GetComponent<GUITexture>().texture=OffTexture;
 		}
 	}
 	void SwitchSound(){
 		// Any value other than "On", including an empty one, counts as off and is switched to on.
 		if(PlayerPrefs.GetString("Sound") != "On"){
-			transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture=onTexture;
+			transform.GetComponent<GUITexture>().texture=onTexture;
 			Debug.Log("On");
 			PlayerPrefs.SetString("Sound","On");
 			AudioListener.volume=1.0f;
 		}else{
 			AudioListener.volume=0.0f;
-			transform.GetComponent<GUITexture>().GetComponent<GUITexture>().texture=OffTexture;
+			transform.GetComponent<GUITexture>().texture=OffTexture;
 			PlayerPrefs.SetString("Sound","Off");
 			Debug.Log("Off");
 		}
