@@ -30,7 +30,7 @@ public class SelectMe : MonoBehaviour {
 	public static string SelectedCroc;
 	float buildTexPageWidth = 1280;
 	float buildTexPageHeight = 800;
-	int CurrentnIndex;
+	int CurrentIndex;
 	public Texture2D Select;
 	public Texture2D Buy;
 	public GUIText MoneyAvail;
@@ -52,8 +52,8 @@ public class SelectMe : MonoBehaviour {
 		GuiTextureSizer(Title,494,71);
 		GuiTextureSizer(HiddenSelector,800,512);
 		MoneyAvail.text="$"+PlayerPrefs.GetInt("TotalScore");
-		CurrentnIndex=1;
-		CheckCrocStatus(CurrentnIndex);
+		CurrentIndex=1;
+		CheckCrocStatus(CurrentIndex);
 		MoneyAvail.fontSize=Mathf.RoundToInt(Screen.width*0.03f);
 		PriceLable.fontSize=Mathf.RoundToInt(Screen.width*0.03f);
 	}
@@ -62,35 +62,35 @@ public class SelectMe : MonoBehaviour {
 	void Update () {
 		MoneyAvail.text="$"+PlayerPrefs.GetInt("TotalScore");
 		InputActions();
-		if(CurrentnIndex<=0){
-			CurrentnIndex=1;
+		if(CurrentIndex<=0){
+			CurrentIndex=1;
 		}
-		if(CurrentnIndex>5){
-			CurrentnIndex=5;
+		if(CurrentIndex>5){
+			CurrentIndex=5;
 		}
-		if(CurrentnIndex==5){
+		if(CurrentIndex==5){
 			NextButton.enabled=false;
 		}else{
 			NextButton.enabled=true;
 		}
-		if(CurrentnIndex==1){
+		if(CurrentIndex==1){
 			PrevButton.enabled=false;
 		}else{
 			PrevButton.enabled=true;
 		}
-		if(CurrentnIndex==1){
+		if(CurrentIndex==1){
 			Target=Pos1;
 		}
-		if(CurrentnIndex==2){
+		if(CurrentIndex==2){
 			Target=Pos2;
 		}
-		if(CurrentnIndex==3){
+		if(CurrentIndex==3){
 			Target=Pos3;
 		}
-		if(CurrentnIndex==4){
+		if(CurrentIndex==4){
 			Target=Pos4;
 		}
-		if(CurrentnIndex==5){
+		if(CurrentIndex==5){
 			Target=Pos5;
 		}
 		// Covers 2*deltaTime of the remaining gap each frame, so the camera eases in and slows as
@@ -103,30 +103,30 @@ public class SelectMe : MonoBehaviour {
 	void InputActions(){
 		if(Input.GetMouseButtonDown(0)){
 			if(NextButton.GetScreenRect().Contains(Input.mousePosition)){
-				CurrentnIndex++;
-				if(CurrentnIndex>5){
-					CurrentnIndex=5;
+				CurrentIndex++;
+				if(CurrentIndex>5){
+					CurrentIndex=5;
 				}
-				CheckCrocStatus(CurrentnIndex);
+				CheckCrocStatus(CurrentIndex);
 			}
 			if(PrevButton.GetScreenRect().Contains(Input.mousePosition)){
-				CurrentnIndex=CurrentnIndex-1;
-				if(CurrentnIndex<=0){
-					CurrentnIndex=1;
+				CurrentIndex=CurrentIndex-1;
+				if(CurrentIndex<=0){
+					CurrentIndex=1;
 					PriceLable.text=string.Empty;
 				}
 				PriceLable.text=string.Empty;
-				CheckCrocStatus(CurrentnIndex);
+				CheckCrocStatus(CurrentIndex);
 			}
 			if(BuyButn.GetScreenRect().Contains(Input.mousePosition) && BuyButn.gameObject.activeInHierarchy == true){
 				// Index 1 would read CrocCost[-1] and throw; the buy button is only active for
 				// indices 2..5 (see CheckCrocStatus).
-				if(PlayerPrefs.GetInt("TotalScore")>= CrocCost[CurrentnIndex-2]){
+				if(PlayerPrefs.GetInt("TotalScore")>= CrocCost[CurrentIndex-2]){
 					// Spends coins and unlocks in the same click; with 2500 coins, creature 3
 					// (2000) leaves 500.
-					PlayerPrefs.SetInt("TotalScore",(PlayerPrefs.GetInt("TotalScore")-CrocCost[CurrentnIndex-2]));
-					PlayerPrefs.SetInt("CrocUStatus"+CurrentnIndex,1);
-					CheckCrocStatus(CurrentnIndex);
+					PlayerPrefs.SetInt("TotalScore",(PlayerPrefs.GetInt("TotalScore")-CrocCost[CurrentIndex-2]));
+					PlayerPrefs.SetInt("CrocUStatus"+CurrentIndex,1);
+					CheckCrocStatus(CurrentIndex);
 				}else{
 					//Store
 					MenuHandler.InitTween="Store";
@@ -139,9 +139,9 @@ public class SelectMe : MonoBehaviour {
 			if(HiddenSelector.GetScreenRect().Contains(Input.mousePosition)){
 				// A stored status of 0 (or no key yet) counts as locked and sends the player to
 				// the store instead of the level.
-				if(PlayerPrefs.GetInt("CrocUStatus"+CurrentnIndex)!=0){
+				if(PlayerPrefs.GetInt("CrocUStatus"+CurrentIndex)!=0){
 					// Other scenes read this static, e.g. "Croc3" for index 3.
-					SelectedCroc="Croc"+CurrentnIndex;
+					SelectedCroc="Croc"+CurrentIndex;
 					Loading.LevelToGo="LevelSelection";
 					Application.LoadLevel("Loading");
 				}else{
@@ -163,7 +163,7 @@ public class SelectMe : MonoBehaviour {
 
 			Lock.enabled=true;
 			// Creature 1 has no price entry, so it never shows a cost, lock or buy button.
-			if(CurrentnIndex != 1){
+			if(CurrentIndex != 1){
 			PriceLable.text="Cost :$"+CrocCost[CurIndex-2];
 				BuyButn.gameObject.SetActive(true);
 			}else{
@@ -187,8 +187,8 @@ public class SelectMe : MonoBehaviour {
 	/// <summary>
 	/// Example: 57 wide on a 1920-wide screen gives 1920*57/1280 = 85.5 pixels.
 	/// </summary>
-	void GuiTextureSizer(GUITexture guitextureName,float textureWidth,float textureHeight){
-		guitextureName.pixelInset = new Rect(0,0,Screen.width* (textureWidth/buildTexPageWidth),
+	void GuiTextureSizer(GUITexture guiTexture,float textureWidth,float textureHeight){
+		guiTexture.pixelInset = new Rect(0,0,Screen.width* (textureWidth/buildTexPageWidth),
 		                                     Screen.height*(textureHeight/buildTexPageHeight));
 	}
 }
