@@ -26,7 +26,7 @@ public class SelectShark : MonoBehaviour {
 
 	RaycastHit hit = new RaycastHit();
 	Ray ray = new Ray();
-	int totalBikes = 5;
+	int totalSharks = 5;
 	int increase = -15;
 	public float nomoneypos = -4;
 
@@ -131,11 +131,11 @@ public class SelectShark : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// clickCount is the carousel index, 0 to totalBikes - 1 (0 to 4); it only advances below the
+	/// clickCount is the carousel index, 0 to totalSharks - 1 (0 to 4); it only advances below the
 	/// last index.
 	/// </summary>
 	public void rightMove(){
-		if (clickCount < totalBikes-1) {
+		if (clickCount < totalSharks-1) {
 			clickCount++;
 			// At x = 0 the carousel is on the first shark, so the first step right is forced to
 			// index 1 regardless of the stored count.
