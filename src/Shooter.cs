@@ -44,7 +44,6 @@ public class Shooter : MonoBehaviour {
 
 		}
 
-		LookAtMe=Target.position;
 		// Keeps the aim level by using its own height, so the body only turns around the vertical
 		// axis.
 		LookAtMe=new Vector3(Target.position.x,transform.position.y,Target.position.z);
