@@ -1,22 +1,19 @@
 using UnityEngine;
 
 /// <summary>
-/// Time manager.
+/// Countdown that fails the level when guiTime reaches zero; state is static, so it lasts across
+/// scenes until ResetTimer runs.
 /// </summary>
 public class TimeManager : MonoBehaviour {
 /// <summary>
-/// Countdown that fails the level when guiTime reaches zero; state is static, so it lasts across
-/// scenes until ResetTimer runs.
+/// Set to the last started instance; Start also clears LevelFailed, which can be left true from an
+/// earlier level.
 /// </summary>
 public static TimeManager instance;
 	public GUISkin TimeSkin;
   private GUIStyle myStyle = new GUIStyle();
 	GameObject GameM;
 	GUIText TimerText;
-/// <summary>
-/// Set to the last started instance; Start also clears LevelFailed, which can be left true from an
-/// earlier level.
-/// </summary>
 public static bool isnotReset = true;
 	
 	public static bool LevelFailed;
@@ -24,18 +21,15 @@ public static bool isnotReset = true;
 		/// <summary>
 		/// The start time.
 		/// </summary>
-		public  static float startTime
-;
+		public  static float startTime;
 		/// <summary>
 		/// The rest seconds.
 		/// </summary>
-		public  static float restSeconds
-;
+		public  static float restSeconds;
 		/// <summary>
 		/// The rounded rest seconds.
 		/// </summary>
-		public  static int roundedRestSeconds
-;
+		public  static int roundedRestSeconds;
 		/// <summary>
 		/// The display seconds.
 		/// </summary>
@@ -56,10 +50,9 @@ public static bool isnotReset = true;
 		/// <summary>
 		/// The gui time.
 		/// </summary>
-		public  static float guiTime
-;
+		public  static float guiTime;
 		/// <summary>
-		/// The timerfalse.
+		/// Set when the countdown stops for good.
 		/// </summary>
 		bool timerfalse;
 		private void Start ()
@@ -262,7 +255,7 @@ public static bool isnotReset = true;
 			return guiTime;
 		}
 		/// <summary>
-		/// Timers the false.
+		/// Stops the countdown.
 		/// </summary>
 		void TimerFalse()
 		{
